@@ -211,7 +211,7 @@ namespace FileGenSheet
             // 
             // cBTemplateField
             // 
-            this.cBTemplateField.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::FileGenSheet.Properties.Settings.Default, "Template", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.cBTemplateField.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::FileGenSheet.Properties.Settings.Default, "Templatefield", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cBTemplateField.FormattingEnabled = true;
             resources.ApplyResources(this.cBTemplateField, "cBTemplateField");
             this.cBTemplateField.MinimumSize = new System.Drawing.Size(60, 0);

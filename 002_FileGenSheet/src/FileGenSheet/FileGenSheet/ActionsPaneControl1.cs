@@ -325,7 +325,7 @@ namespace FileGenSheet
         }
 
         // get all headers of current file into string array
-        private string[] getHeaders()
+        internal string[] getHeaders()
         {
             // current excel sheet
             Excel.Worksheet MySheet = (Excel.Worksheet)Globals.ThisWorkbook.ActiveSheet;
