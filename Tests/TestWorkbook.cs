@@ -28,6 +28,23 @@ namespace Tests
 
         public ThisWorkbook Book => Globals.ThisWorkbook;
 
+        public string Output => Path.Combine(Folder, "output");
+
+        public void Template(string name, string text)
+        {
+            File.WriteAllText(Path.Combine(Folder, "templates", name), text);
+        }
+
+        // sets both folders and both fields as a user does, and clicks Generate
+        public void Generate()
+        {
+            Book.apc1.cBFileNameField.Text = "FILE";
+            Book.apc1.cBTemplateField.Text = "TEMPLATE";
+            Book.apc1.tBOutputPath.Text = Output;
+            Book.apc1.tbTemplePath.Text = Path.Combine(Folder, "templates");
+            Book.apc2.btnGen.PerformClick();
+        }
+
         public void Dispose()
         {
             Window.Close();

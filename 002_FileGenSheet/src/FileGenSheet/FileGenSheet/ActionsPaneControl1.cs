@@ -61,7 +61,7 @@ namespace FileGenSheet
             // get current active excel worksheet
             Excel.Worksheet MySheet = (Excel.Worksheet)Globals.ThisWorkbook.ActiveSheet;
             // template file extension
-            string templatefileext = Path.GetExtension(cBTemplateField.Text);
+            string templatefileext;
             // outer index
             int row = Convert.ToInt32(apc2.tBStartFromRow.Text);
             // cell
@@ -111,6 +111,7 @@ namespace FileGenSheet
                 // read template file into memory and determine type
                 CellCursor = MySheet.Cells[row, tfield];
                 string tfn = CellCursor.Value2.ToString();
+                templatefileext = Path.GetExtension(tfn);
                 if (tbTemplePath.Text.EndsWith(@"\"))
                     template += tbTemplePath.Text + tfn;
                 else
@@ -297,7 +298,7 @@ namespace FileGenSheet
             try
             {
                 string root = Path.GetFullPath(string.IsNullOrEmpty(folder) ? "." : folder);
-                if (!root.EndsWith(@"\")) root += @"\";
+                if (!root.EndsWith(Path.DirectorySeparatorChar.ToString())) root += Path.DirectorySeparatorChar;
                 return Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase);
             }
             catch

@@ -1,0 +1,76 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    public class GenerateTests
+    {
+        [Fact]
+        public void EachRowBecomesAFileFromItsTemplateAndIsLogged()
+        {
+            using (TestWorkbook wb = new TestWorkbook("%NAME%;FILE;TEMPLATE", "Alice;alice;letter.txt", "Bob;bob;note.md"))
+            {
+                wb.Template("letter.txt", "Dear %NAME%");
+                wb.Template("note.md", "Note for %NAME% (FILE)");
+                wb.Generate();
+                Assert.Equal("Dear Alice", File.ReadAllText(Path.Combine(wb.Output, "alice.txt")).TrimEnd());
+                Assert.Equal("Note for Bob (bob)", File.ReadAllText(Path.Combine(wb.Output, "bob.md")).TrimEnd());
+                Assert.Equal(new[] { "alice.txt", "bob.md" }, wb.Book.apc4.txtLog.Lines);
+                string[] log = File.ReadAllLines(Path.Combine(Path.GetTempPath(), "FileGenSheet.log"));
+                Assert.EndsWith(" alice.txt", log[log.Length - 2]);
+                Assert.EndsWith(" bob.md", log[log.Length - 1]);
+            }
+        }
+
+        [Fact]
+        public void TemplatesAndOutputsOutsideTheirFoldersAreLoggedAndSkipped()
+        {
+            using (TestWorkbook wb = new TestWorkbook("%NAME%;FILE;TEMPLATE", "Ann;ann;missing.txt", @"Ben;ben;..\secret.txt", @"Cid;..\cid;letter.txt", "Dan;dan;letter.txt"))
+            {
+                File.WriteAllText(Path.Combine(wb.Folder, "secret.txt"), "%NAME%");
+                wb.Template("letter.txt", "Dear %NAME%");
+                wb.Generate();
+                string[] lines = wb.Book.apc4.txtLog.Lines;
+                Assert.Contains(lines, l => l.EndsWith("missing.txtnot found"));
+                Assert.Contains(lines, l => l.EndsWith("secret.txtnot found"));
+                Assert.Contains(lines, l => l.Contains("cid.txt is outside of"));
+                Assert.Equal(new[] { "dan.txt" }, Directory.GetFiles(wb.Output).Select(Path.GetFileName));
+                Assert.False(File.Exists(Path.Combine(wb.Folder, "cid.txt")));
+            }
+        }
+
+        [Fact]
+        public void FieldBoxesOfferTheHeadersAndGenerateWaitsForBothPathsAndFields()
+        {
+            using (TestWorkbook wb = new TestWorkbook("%NAME%;FILE;TEMPLATE", "Alice;alice;letter.txt"))
+            {
+                FileGenSheet.ActionsPaneControl1 apc1 = wb.Book.apc1;
+                Button btnGen = wb.Book.apc2.btnGen;
+                apc1.tBOutputPath.Text = "";
+                apc1.tbTemplePath.Text = "";
+                apc1.cBFileNameField.Text = "";
+                apc1.cBTemplateField.Text = "";
+                apc1.cBFileNameField.Focus();
+                Application.DoEvents();
+                Assert.Equal(new object[] { "%NAME%", "FILE", "TEMPLATE" }, apc1.cBFileNameField.Items.Cast<object>());
+                apc1.cBFileNameField.SelectedIndex = 1;
+                apc1.cBTemplateField.Focus();
+                Application.DoEvents();
+                Assert.Equal(new object[] { "%NAME%", "FILE", "TEMPLATE" }, apc1.cBTemplateField.Items.Cast<object>());
+                apc1.cBTemplateField.SelectedIndex = 2;
+                apc1.cBFileNameField.Focus();
+                Application.DoEvents();
+                Assert.Equal(new[] { "FILE", "TEMPLATE" }, new[] { apc1.cBFileNameField.Text, apc1.cBTemplateField.Text });
+
+                apc1.tBOutputPath.Text = wb.Output;
+                Assert.False(btnGen.Enabled);
+                apc1.tbTemplePath.Text = wb.Folder;
+                Assert.True(btnGen.Enabled);
+                apc1.tBOutputPath.Text = "";
+                Assert.False(btnGen.Enabled);
+            }
+        }
+    }
+}
