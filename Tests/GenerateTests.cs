@@ -25,6 +25,19 @@ namespace Tests
         }
 
         [Fact]
+        public void ADrawingTemplateIsFilledThroughAcadDocLib()
+        {
+            using (TestWorkbook wb = new TestWorkbook("%NAME%;FILE;TEMPLATE", "Bob;bob;plan.dwg"))
+            {
+                wb.Template("plan.dwg", "PaperSpace\tAcDbBlockReference\tTITLE=%NAME%\tFILE=x\tNO=1\nModelSpace\tAcDbText\tDrawn for %NAME%\nModelSpace\tAcDbMText\tFile FILE\n");
+                wb.Generate();
+                Assert.Equal(new[] { "PaperSpace\tAcDbBlockReference\tTITLE=Bob\tFILE=bob\tNO=1", "ModelSpace\tAcDbText\tDrawn for Bob", "ModelSpace\tAcDbMText\tFile bob" },
+                    File.ReadAllLines(Path.Combine(wb.Output, "bob.dwg")));
+                Assert.Equal(new[] { "ACAD:bob.dwg" }, wb.Book.apc4.txtLog.Lines);
+            }
+        }
+
+        [Fact]
         public void TemplatesAndOutputsOutsideTheirFoldersAreLoggedAndSkipped()
         {
             using (TestWorkbook wb = new TestWorkbook("%NAME%;FILE;TEMPLATE", "Ann;ann;missing.txt", @"Ben;ben;..\secret.txt", @"Cid;..\cid;letter.txt", "Dan;dan;letter.txt"))
