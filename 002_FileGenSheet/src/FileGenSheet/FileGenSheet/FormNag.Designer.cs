@@ -42,13 +42,13 @@ namespace FileGenSheet
             // 
             this.lblNag.Location = new System.Drawing.Point(12, 12);
             this.lblNag.Name = "lblNag";
-            this.lblNag.Size = new System.Drawing.Size(300, 80);
+            this.lblNag.Size = new System.Drawing.Size(300, 60);
             // 
             // btnClose
             // 
             this.btnClose.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnClose.Enabled = false;
-            this.btnClose.Location = new System.Drawing.Point(112, 100);
+            this.btnClose.Location = new System.Drawing.Point(112, 80);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(100, 28);
             this.btnClose.Text = "Close";
@@ -61,7 +61,7 @@ namespace FileGenSheet
             // 
             // FormNag
             // 
-            this.ClientSize = new System.Drawing.Size(324, 140);
+            this.ClientSize = new System.Drawing.Size(324, 120);
             this.ControlBox = false;
             this.Controls.Add(this.lblNag);
             this.Controls.Add(this.btnClose);
