@@ -16,8 +16,8 @@ namespace Tests
 
         public TestWorkbook(params string[] rows)
         {
-            Directory.CreateDirectory(Path.Combine(Folder, "templates"));
-            Directory.CreateDirectory(Path.Combine(Folder, "output"));
+            Directory.CreateDirectory(Templates);
+            Directory.CreateDirectory(Output);
             File.WriteAllLines(Path.Combine(Folder, "sheet.txt"), rows);
             Window = ExcelStandIn.Program.Open(Path.Combine(Folder, "sheet.txt"), Manifest);
             Window.Show();
@@ -30,9 +30,11 @@ namespace Tests
 
         public string Output => Path.Combine(Folder, "output");
 
+        public string Templates => Path.Combine(Folder, "templates");
+
         public void Template(string name, string text)
         {
-            File.WriteAllText(Path.Combine(Folder, "templates", name), text);
+            File.WriteAllText(Path.Combine(Templates, name), text);
         }
 
         // sets both folders and both fields as a user does, and clicks Generate
@@ -41,7 +43,7 @@ namespace Tests
             Book.apc1.cBFileNameField.Text = "FILE";
             Book.apc1.cBTemplateField.Text = "TEMPLATE";
             Book.apc1.tBOutputPath.Text = Output;
-            Book.apc1.tbTemplePath.Text = Path.Combine(Folder, "templates");
+            Book.apc1.tbTemplePath.Text = Templates;
             Book.apc2.btnGen.PerformClick();
         }
 
