@@ -10,17 +10,18 @@ namespace Tests
         [Fact]
         public void EachRowBecomesAFileFromItsTemplateAndIsLogged()
         {
-            using (TestWorkbook wb = new TestWorkbook("%NAME%;FILE;TEMPLATE", "Alice;alice;letter.txt", "Bob;bob;note.md"))
+            using (TestWorkbook wb = new TestWorkbook("%NAME%;FILE;TEMPLATE;%CITY%", "Alice;alice;letter.txt;Berlin", "Bob;bob;note.md;", "Cat;;letter.txt;Rome"))
             {
                 wb.Template("letter.txt", "Dear %NAME%");
-                wb.Template("note.md", "Note for %NAME% (FILE)");
+                wb.Template("note.md", "Note for %NAME% (FILE)%CITY%");
                 wb.Generate();
                 Assert.Equal("Dear Alice", File.ReadAllText(Path.Combine(wb.Output, "alice.txt")).TrimEnd());
                 Assert.Equal("Note for Bob (bob)", File.ReadAllText(Path.Combine(wb.Output, "bob.md")).TrimEnd());
-                Assert.Equal(new[] { "alice.txt", "bob.md" }, wb.Book.apc4.txtLog.Lines);
+                Assert.Equal("Dear Cat", File.ReadAllText(Path.Combine(wb.Output, "FieldEmpty-4.txt")).TrimEnd());
+                Assert.Equal(new[] { "alice.txt", "bob.md", "FieldEmpty-4.txt" }, wb.Book.apc4.txtLog.Lines);
                 string[] log = File.ReadAllLines(Path.Combine(Path.GetTempPath(), "FileGenSheet.log"));
-                Assert.EndsWith(" alice.txt", log[log.Length - 2]);
-                Assert.EndsWith(" bob.md", log[log.Length - 1]);
+                Assert.EndsWith(" alice.txt", log[log.Length - 3]);
+                Assert.EndsWith(" bob.md", log[log.Length - 2]);
             }
         }
 
@@ -40,7 +41,7 @@ namespace Tests
         [Fact]
         public void TemplatesAndOutputsOutsideTheirFoldersAreLoggedAndSkipped()
         {
-            using (TestWorkbook wb = new TestWorkbook("%NAME%;FILE;TEMPLATE", "Ann;ann;missing.txt", @"Ben;ben;..\secret.txt", @"Cid;..\cid;letter.txt", "Dan;dan;letter.txt"))
+            using (TestWorkbook wb = new TestWorkbook("%NAME%;FILE;TEMPLATE", "Ann;ann;missing.txt", @"Ben;ben;..\secret.txt", @"Cid;..\cid;letter.txt", "Eve;eve;", "Dan;dan;letter.txt"))
             {
                 File.WriteAllText(Path.Combine(wb.Folder, "secret.txt"), "%NAME%");
                 wb.Template("letter.txt", "Dear %NAME%");
@@ -51,6 +52,13 @@ namespace Tests
                 Assert.Contains(lines, l => l.Contains("cid.txt is outside of"));
                 Assert.Equal(new[] { "dan.txt" }, Directory.GetFiles(wb.Output).Select(Path.GetFileName));
                 Assert.False(File.Exists(Path.Combine(wb.Folder, "cid.txt")));
+
+                // no template cell, or a template field that the header row lacks, is a template not found
+                Assert.Contains(lines, l => l.EndsWith(@"templates\not found"));
+                wb.Book.apc1.cBTemplateField.Text = "TPL";
+                wb.Book.apc2.btnGen.PerformClick();
+                Assert.Equal(5, wb.Book.apc4.txtLog.Lines.Count(l => l.EndsWith(@"templates\not found")));
+                Assert.True(wb.Book.apc2.btnGen.Enabled);
             }
         }
 

@@ -109,8 +109,8 @@ namespace FileGenSheet
                 string template = "";
 
                 // read template file into memory and determine type
-                CellCursor = MySheet.Cells[row, tfield];
-                string tfn = CellCursor.Value2.ToString();
+                CellCursor = tfield > 0 ? MySheet.Cells[row, tfield] : null;
+                string tfn = CellCursor?.Value2?.ToString() ?? "";
                 templatefileext = Path.GetExtension(tfn);
                 if (tbTemplePath.Text.EndsWith(@"\"))
                     template += tbTemplePath.Text + tfn;
@@ -175,8 +175,8 @@ namespace FileGenSheet
                         else
                             CSVLine += ";" + CellCursor.Value2;
                     }
-                    // remove last ';'
-                    if (CSVLine.EndsWith(";"))
+                    // remove last ';' if it is one field too many
+                    if (CSVLine.EndsWith(";") && CSVLine.Split(';').Length > headerfields.Length)
                         CSVLine = CSVLine.Remove(CSVLine.Length - 1);
 
                     // cut CSVLine at ';'
@@ -196,7 +196,7 @@ namespace FileGenSheet
                         if (column == cBFileNameField.Text)
                         {
                             CellCursor = MySheet.Cells[row, n];
-                            if (CellCursor != null)
+                            if (CellCursor.Value2 != null)
                                 newfnpath += CellCursor.Value2;
                             else
                                 newfnpath += "FieldEmpty-" + row.ToString();
