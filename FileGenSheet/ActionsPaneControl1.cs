@@ -285,7 +285,7 @@ namespace FileGenSheet
                 row++;
             }
 
-            if ((object)acad != null)
+            if (acad != null)
                 acad.Quitt();
 
             // turn button back on
@@ -376,13 +376,13 @@ namespace FileGenSheet
             // got through entries in fields
             foreach (string column in fields)
             {
-                string linescLean = column;
-                if (linescLean.EndsWith("\"") && linescLean.StartsWith("\"")) { linescLean = linescLean.TrimEnd('\"'); linescLean = linescLean.TrimStart('\"'); }
-                else if (linescLean.EndsWith("'") && linescLean.StartsWith("'")) { linescLean = linescLean.TrimEnd('\''); linescLean = linescLean.TrimStart('\''); }
+                string cleanValue = column;
+                if (cleanValue.EndsWith("\"") && cleanValue.StartsWith("\"")) { cleanValue = cleanValue.TrimEnd('\"'); cleanValue = cleanValue.TrimStart('\"'); }
+                else if (cleanValue.EndsWith("'") && cleanValue.StartsWith("'")) { cleanValue = cleanValue.TrimEnd('\''); cleanValue = cleanValue.TrimStart('\''); }
                 count++;
                 try
                 {
-                    if (!acadref.FindAttributeAndReplaceWithValue(headerfields[count - 1], linescLean, true, true))
+                    if (!acadref.FindAttributeAndReplaceWithValue(headerfields[count - 1], cleanValue, true, true))
                         return false;
                 }
                 catch
@@ -403,13 +403,13 @@ namespace FileGenSheet
                 // got through entries in fields
                 foreach (string column in fields)
                 {
-                    string linescLean = column;
-                    if (linescLean.EndsWith("\"") && linescLean.StartsWith("\"")) { linescLean = linescLean.TrimEnd('\"'); linescLean = linescLean.TrimStart('\"'); }
-                    else if (linescLean.EndsWith("'") && linescLean.StartsWith("'")) { linescLean = linescLean.TrimEnd('\''); linescLean = linescLean.TrimStart('\''); }
+                    string cleanValue = column;
+                    if (cleanValue.EndsWith("\"") && cleanValue.StartsWith("\"")) { cleanValue = cleanValue.TrimEnd('\"'); cleanValue = cleanValue.TrimStart('\"'); }
+                    else if (cleanValue.EndsWith("'") && cleanValue.StartsWith("'")) { cleanValue = cleanValue.TrimEnd('\''); cleanValue = cleanValue.TrimStart('\''); }
                     count++;
                     try
                     {
-                        tt = tt.Replace(headerfields[count - 1], linescLean);
+                        tt = tt.Replace(headerfields[count - 1], cleanValue);
                     }
                     catch
                     {
