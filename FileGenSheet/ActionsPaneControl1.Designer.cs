@@ -156,7 +156,7 @@ namespace FileGenSheet
             this.btnPathDlg.ForeColor = System.Drawing.Color.White;
             this.btnPathDlg.Name = "btnPathDlg";
             this.btnPathDlg.UseVisualStyleBackColor = true;
-            this.btnPathDlg.Click += new System.EventHandler(this.btnPathDlg_Click_1);
+            this.btnPathDlg.Click += new System.EventHandler(this.btnPathDlg_Click);
             // 
             // panel1
             // 
@@ -267,7 +267,7 @@ namespace FileGenSheet
             this.btnTemplatePathDlg.Name = "btnTemplatePathDlg";
             this.btnTemplatePathDlg.Text = global::FileGenSheet.Properties.Settings.Default.TemplatePath;
             this.btnTemplatePathDlg.UseVisualStyleBackColor = true;
-            this.btnTemplatePathDlg.Click += new System.EventHandler(this.button1_Click);
+            this.btnTemplatePathDlg.Click += new System.EventHandler(this.btnTemplatePathDlg_Click);
             // 
             // ActionsPaneControl1
             // 

@@ -39,7 +39,7 @@ namespace FileGenSheet
         {
         }
 
-        private void btnPathDlg_Click_1(object sender, EventArgs e)
+        private void btnPathDlg_Click(object sender, EventArgs e)
         {
             dlgFolderBrowser.SelectedPath = tBOutputPath.Text;
             if (dlgFolderBrowser.ShowDialog() == DialogResult.OK)
@@ -433,7 +433,7 @@ namespace FileGenSheet
             Globals.ThisWorkbook.EnableGenButton();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnTemplatePathDlg_Click(object sender, EventArgs e)
         {
             dlgFolderBrowser.SelectedPath = tbTemplePath.Text;
             if (dlgFolderBrowser.ShowDialog() == DialogResult.OK)
