@@ -19,9 +19,7 @@ namespace FileGenSheet
             string sourceFile = Path.Combine(sourceFolder, templateFileName);
             string destinationFile = Path.Combine(userTemplatesPath, newFileName);
 
-            AddInInstallationStatus args_status = args.InstallationStatus;
-
-            if (args_status == AddInInstallationStatus.Uninstall)
+            if (args.InstallationStatus == AddInInstallationStatus.Uninstall)
             {
                 if (File.Exists(destinationFile))
                 {
